@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Microsoft.Web.WebView2.Core;
 using Sunny.UI;
 
@@ -108,21 +109,29 @@ public partial class FrmCarousellPh : FrmWithCallBack
         var x = Session.LastProcess;
         if (x == "")
         {
-            Category.Enabled = false;
-            LimitResults.Enabled = false;
-            SaveToList.Enabled = false;
-            BtnOtherOptions.Enabled = false;
-            BtnActions.Enabled = false;
-            Progres.Visible = true;
-            BtnExportToExcel.Visible = false;
-            Session.IsProcessing = true;
+            SetRunningState();
             Session.IsStopScroll = true;
-            BtnProses.Text = BaseConfig<CT>.Current.Stop;
-            BtnProses.Enabled = true;
-            timerSaveSetting.Enabled = true;
-            timerSaveToDb.Enabled = true;
             GetDetail();
         }
+    }
+
+    private void SetRunningState()
+    {
+        BtnContinue.Visible = false;
+        Category.Enabled = false;
+        LimitResults.Enabled = false;
+        SaveToList.Enabled = false;
+        BtnAddList.Enabled = false;
+        BtnRefreshList.Enabled = false;
+        BtnOtherOptions.Enabled = false;
+        BtnActions.Enabled = false;
+        Progres.Visible = true;
+        BtnExportToExcel.Visible = false;
+        Session.IsProcessing = true;
+        BtnProses.Text = BaseConfig<CT>.Current.Stop;
+        BtnProses.Enabled = true;
+        timerSaveSetting.Enabled = true;
+        timerSaveToDb.Enabled = true;
     }
 
     private void HideWaiting()
@@ -137,8 +146,7 @@ public partial class FrmCarousellPh : FrmWithCallBack
         {
             var u = Session.Cfg.FilterUrls.Split(new[]
                 {
-                    '“',
-                    '”'
+                    ';'
                 }, StringSplitOptions.None);
             Browser.InitFilterUrl(u, CoreWebView2WebResourceContext.All);
         }
@@ -159,6 +167,7 @@ public partial class FrmCarousellPh : FrmWithCallBack
         BtnProses.Enabled = true;
         Progres.Visible = false;
         BtnExportToExcel.Visible = Result.Datas.Count > 0;
+        BtnContinue.Visible = Session.Targets.Any(t => !t.HasDetail);
         timerSaveSetting.Enabled = false;
         timerSaveToDb.Enabled = false;
         Session.LastUpdate = DateTime.Now;

@@ -1,5 +1,3 @@
-using Obsalin.Shared.Entities;
-using Obsalin.Shared.Enums;
 using Sunny.UI;
 using System;
 using System.Windows.Forms;
