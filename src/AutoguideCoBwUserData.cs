@@ -37,8 +37,8 @@ namespace Obsalin
         public string lang { get; set; }
 
         /// <summary>
-        /// Typed as object, so Newtonsoft.Json fills it with a JToken (JArray, JObject or JValue)
-        /// or null. Check its shape at run time before reading from it.
+        /// Typed as object, so Newtonsoft.Json fills it with a JArray or JObject, a plain value
+        /// (a string or a number) or null. Check its shape at run time before reading from it.
         /// </summary>
         public object locations { get; set; }
 
