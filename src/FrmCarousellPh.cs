@@ -381,9 +381,15 @@ public partial class FrmCarousellPh : FrmWithCallBack
             {
                 var old = leads.FindById(lead.Id);
                 if (old == null)
-                    Session.JmlInsert += leads.Insert(lead) != null ? 1 : 0;
+                {
+                    leads.Insert(lead);
+                    Session.JmlInsert++;
+                }
                 else if (JsonConvert.SerializeObject(old) != JsonConvert.SerializeObject(lead))
-                    Session.JmlUpdate += leads.Update(lead) ? 1 : 0;
+                {
+                    leads.Update(lead);
+                    Session.JmlUpdate++;
+                }
                 else
                     Session.JmlIgnored++;
             }
