@@ -52,5 +52,6 @@ namespace Obsalin
         public string ResetDefault { get; set; } = "Reset default";
         public string PhoneInitial { get; set; } = "Phone initials, separated by ;";
         public string Clear { get; set; } = "Clear results";
+        public string IntervalNotNumber { get; set; } = "Enter each interval as a whole number of seconds.";
     }
 }

@@ -1,6 +1,7 @@
 using Sunny.UI;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Obsalin
@@ -109,6 +110,15 @@ namespace Obsalin
                     FilterUrls.Text = FilterUrls.Text.Left(FilterUrls.Text.Length - 1);
 
                 steps = 3;
+                var notNumber = new[] { IntervalListMin, IntervalListMax, IntervalNextPageMin, IntervalNextPageMax, IntervalDetailMin, IntervalDetailMax }
+                    .FirstOrDefault(box => !int.TryParse(box.Text, out _));
+                if (notNumber != null)
+                {
+                    DialogResult = DialogResult.None;
+                    notNumber.Focus();
+                    MessageBox.Show(this, BaseConfig<CT>.Current.IntervalNotNumber, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
                 Session.Cfg.Username = Username.Text;
                 Session.Cfg.Password = Password.Text.EncryptRSA("");
                 Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;

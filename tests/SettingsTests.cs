@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using static Obsalin.Tests.Ui;
@@ -39,6 +40,36 @@ namespace Obsalin.Tests
                 Assert.Equal(0, Find<ComboBox>(form, "PhoneFormat").SelectedIndex);
                 form.Dispose();
             });
+        }
+
+        [Fact]
+        public void OkWithAnIntervalThatIsNoNumberStoresNothingAndSaysSo()
+        {
+            var session = new AppSession("test", "test", new AppSettings());
+            string told = null;
+            Run(() =>
+            {
+                var form = new FrmCarousellPhSetting(session);
+                form.Show();
+                Find<TextBox>(form, "Username").Text = "bob";
+                Find<TextBox>(form, "IntervalListMax").Text = "abc";
+                Find<TextBox>(form, "IntervalNextPageMin").Text = "7";
+                var timer = new Timer { Interval = 100, Enabled = true };
+                timer.Tick += (sender, e) =>
+                {
+                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Modal);
+                    told = box?.Text;
+                    box?.Close();
+                };
+                Click(form, "btnOK");
+                timer.Dispose();
+                Assert.Equal(DialogResult.None, form.DialogResult);
+                form.Dispose();
+            });
+
+            Assert.Equal("Options", told);
+            Assert.Equal("", session.Cfg.Username);
+            Assert.Equal(1, session.Cfg.IntervalNextPageMin);
         }
 
         [Fact]

@@ -11,11 +11,22 @@ namespace Sunny.UI
         protected UISymbolButton btnOK;
         protected UISymbolButton btnCancel;
 
+        /// <summary>
+        /// What OK gives. As on .NET, a btnOK.Click handler may set None to keep the dialog open; Mono starts to close
+        /// a modal form as soon as its result is set, so the form's own result is set once the handlers have run.
+        /// </summary>
+        public new DialogResult DialogResult { get; set; }
+
         public UIEditForm()
         {
             var foot = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 40, FlowDirection = FlowDirection.RightToLeft };
             btnCancel = new UISymbolButton { Name = "btnCancel", Text = "Cancel", DialogResult = DialogResult.Cancel };
-            btnOK = new UISymbolButton { Name = "btnOK", Text = "OK", DialogResult = DialogResult.OK };
+            btnOK = new UISymbolButton { Name = "btnOK", Text = "OK" };
+            btnOK.Click += (sender, e) =>
+            {
+                DialogResult = DialogResult.OK;
+                BeginInvoke((MethodInvoker)(() => base.DialogResult = DialogResult));
+            };
             foot.Controls.AddRange(new Control[] { btnCancel, btnOK });
             Controls.Add(foot);
             AcceptButton = btnOK;
