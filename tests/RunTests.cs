@@ -29,8 +29,11 @@ namespace Obsalin.Tests
                 var form = Open(session);
                 Until(() => !Find<Control>(form, "Waiting").Visible);
 
-                Click(form, "BtnProses");
-                Assert.Equal("Stop", Run(() => Find<Button>(form, "BtnProses").Text));
+                Assert.Equal("Stop", Run(() =>
+                {
+                    Find<Button>(form, "BtnProses").PerformClick();
+                    return Find<Button>(form, "BtnProses").Text;
+                }));
                 Until(() => !session.IsProcessing);
 
                 Assert.Equal(5, session.Targets.Count);

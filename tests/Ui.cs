@@ -22,16 +22,26 @@ namespace Obsalin.Tests
         {
             var ready = new ManualResetEventSlim();
             Control control = null;
+            Exception failed = null;
             var thread = new Thread(() =>
             {
-                control = new Control();
-                control.CreateControl();
+                try
+                {
+                    control = new Control();
+                    control.CreateControl();
+                }
+                catch (Exception e)
+                {
+                    failed = e;
+                }
                 ready.Set();
                 Application.Run();
             }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             ready.Wait();
+            if (failed != null)
+                throw new InvalidOperationException("The UI thread did not start", failed);
             host = control;
         }
 
