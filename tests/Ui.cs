@@ -35,7 +35,8 @@ namespace Obsalin.Tests
                     failed = e;
                 }
                 ready.Set();
-                Application.Run();
+                if (failed == null)
+                    Application.Run();
             }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
