@@ -8,137 +8,137 @@ namespace Obsalin
     {
 
 
-        private string pi;
-        private string pj;
-        private string pk;
-        private string pl;
-        private string pm;
-        private int pn;
-        private bool po;
-        private bool pp;
-        private int pq;
-        private int pr;
-        private bool ps;
-        private bool pt;
-        private AppSettings pu;
-        private List<LeadTarget> pv;
-        private List<Lead> pw;
-        private List<Log> px;
-        private List<string> py;
-        private List<string> pz;
-        private int qa;
-        private int qb;
-        private int qc;
-        private DateTime qd;
+        private string _code;
+        private string _name;
+        private string _lastProcess;
+        private string _searchKeyword;
+        private string _category;
+        private int _targetLimit;
+        private bool _isDebug;
+        private bool _isLoadImage;
+        private int _page;
+        private int _scrollKe;
+        private bool _isProcessing;
+        private bool _isStopScroll;
+        private AppSettings _cfg;
+        private List<LeadTarget> _targets;
+        private List<Lead> _results;
+        private List<Log> _logs;
+        private List<string> _listIds;
+        private List<string> _listIdsStr;
+        private int _jmlInsert;
+        private int _jmlUpdate;
+        private int _jmlIgnored;
+        private DateTime _lastUpdate;
         public string Code
         {
-            get{ return this.pi; }
-            set{ this.pi = value; }
+            get{ return this._code; }
+            set{ this._code = value; }
         }
         public string Name
         {
-            get{ return this.pj; }
-            set{ this.pj = value; }
+            get{ return this._name; }
+            set{ this._name = value; }
         }
         public string LastProcess
         {
-            get{ return this.pk; }
-            set{ this.pk = value; }
+            get{ return this._lastProcess; }
+            set{ this._lastProcess = value; }
         }
         public string SearchKeyword
         {
-            get{ return this.pl; }
-            set{ this.pl = value; }
+            get{ return this._searchKeyword; }
+            set{ this._searchKeyword = value; }
         }
         public string Category
         {
-            get{ return this.pm; }
-            set{ this.pm = value; }
+            get{ return this._category; }
+            set{ this._category = value; }
         }
         public int TargetLimit
         {
-            get{ return this.pn; }
-            set{ this.pn = value; }
+            get{ return this._targetLimit; }
+            set{ this._targetLimit = value; }
         }
         public bool IsDebug
         {
-            get{ return this.po; }
-            set{ this.po = value; }
+            get{ return this._isDebug; }
+            set{ this._isDebug = value; }
         }
         public bool IsLoadImage
         {
-            get{ return this.pp; }
-            set{ this.pp = value; }
+            get{ return this._isLoadImage; }
+            set{ this._isLoadImage = value; }
         }
         public int Page
         {
-            get{ return this.pq; }
-            set{ this.pq = value; }
+            get{ return this._page; }
+            set{ this._page = value; }
         }
         public int ScrollKe
         {
-            get{ return this.pr; }
-            set{ this.pr = value; }
+            get{ return this._scrollKe; }
+            set{ this._scrollKe = value; }
         }
         public bool IsProcessing
         {
-            get{ return this.ps; }
-            set{ this.ps = value; }
+            get{ return this._isProcessing; }
+            set{ this._isProcessing = value; }
         }
         public bool IsStopScroll
         {
-            get{ return this.pt; }
-            set{ this.pt = value; }
+            get{ return this._isStopScroll; }
+            set{ this._isStopScroll = value; }
         }
         public AppSettings Cfg
         {
-            get{ return this.pu; }
-            set{ this.pu = value; }
+            get{ return this._cfg; }
+            set{ this._cfg = value; }
         }
         public List<LeadTarget> Targets
         {
-            get{ return this.pv; }
-            set{ this.pv = value; }
+            get{ return this._targets; }
+            set{ this._targets = value; }
         }
         public List<Lead> Results
         {
-            get{ return this.pw; }
-            set{ this.pw = value; }
+            get{ return this._results; }
+            set{ this._results = value; }
         }
         public List<Log> Logs
         {
-            get{ return this.px; }
-            set{ this.px = value; }
+            get{ return this._logs; }
+            set{ this._logs = value; }
         }
         public List<string> ListIds
         {
-            get{ return this.py; }
-            set{ this.py = value; }
+            get{ return this._listIds; }
+            set{ this._listIds = value; }
         }
         public List<string> ListIdsStr
         {
-            get{ return this.pz; }
-            set{ this.pz = value; }
+            get{ return this._listIdsStr; }
+            set{ this._listIdsStr = value; }
         }
         public int JmlInsert
         {
-            get{ return this.qa; }
-            set{ this.qa = value; }
+            get{ return this._jmlInsert; }
+            set{ this._jmlInsert = value; }
         }
         public int JmlUpdate
         {
-            get{ return this.qb; }
-            set{ this.qb = value; }
+            get{ return this._jmlUpdate; }
+            set{ this._jmlUpdate = value; }
         }
         public int JmlIgnored
         {
-            get{ return this.qc; }
-            set{ this.qc = value; }
+            get{ return this._jmlIgnored; }
+            set{ this._jmlIgnored = value; }
         }
         public DateTime LastUpdate
         {
-            get{ return this.qd; }
-            set{ this.qd = value; }
+            get{ return this._lastUpdate; }
+            set{ this._lastUpdate = value; }
         }
         public AppSession(string code, string name, AppSettings cfg)
         {

@@ -2,50 +2,50 @@ namespace Obsalin
 {
     public class RequestPost
     {
-        private string pa;
-        private string pb;
-        private string pc;
-        private string pd;
+        private string _url;
+        private string _id;
+        private string _text;
+        private string _type;
         public string url
         {
-            get{ return this.pa; }
-            set{ this.pa = value; }
+            get{ return this._url; }
+            set{ this._url = value; }
         }
         public string id
         {
-            get{ return this.pb; }
-            set{ this.pb = value; }
+            get{ return this._id; }
+            set{ this._id = value; }
         }
         public string text
         {
-            get{ return this.pc; }
-            set{ this.pc = value; }
+            get{ return this._text; }
+            set{ this._text = value; }
         }
         public string type
         {
-            get{ return this.pd; }
-            set{ this.pd = value; }
+            get{ return this._type; }
+            set{ this._type = value; }
         }
     }
     public class DataList
     {
-        private string pe;
-        private string pf;
-        private string pg;
+        private string _name;
+        private string _url;
+        private string _location;
         public string Name
         {
-            get{ return this.pe; }
-            set{ this.pe = value; }
+            get{ return this._name; }
+            set{ this._name = value; }
         }
         public string Url
         {
-            get{ return this.pf; }
-            set{ this.pf = value; }
+            get{ return this._url; }
+            set{ this._url = value; }
         }
         public string Location
         {
-            get{ return this.pg; }
-            set{ this.pg = value; }
+            get{ return this._location; }
+            set{ this._location = value; }
         }
     }
 }

@@ -2,11 +2,11 @@ namespace Obsalin
 {
     public class JsonPhone
     {
-        private string ph;
+        private string _text;
         public string text
         {
-            get{ return this.ph; }
-            set{ this.ph = value; }
+            get{ return this._text; }
+            set{ this._text = value; }
         }
     }
 }
