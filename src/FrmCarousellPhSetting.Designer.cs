@@ -53,7 +53,7 @@ namespace Obsalin
             ClientSize = new Size(460, 520);
             Controls.Add(Tab1);
             Tab1.BringToFront();
-            Load += FrmInstagramSetting_Load;
+            Load += FrmCarousellPhSetting_Load;
             PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;
             FilterPhoneInitial.TextChanged += FilterPhoneInitial_TextChanged;
             IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;

@@ -66,7 +66,7 @@ namespace Obsalin
                 SetFilterPhoneInitial();
         }
 
-        private void FrmInstagramSetting_Load(object sender, EventArgs e)
+        private void FrmCarousellPhSetting_Load(object sender, EventArgs e)
         {
             SetCfg(Session.Cfg);
             SdhInit = true;
@@ -134,7 +134,7 @@ namespace Obsalin
             }
             catch (Exception ex)
             {
-                App.Debug($"FrmLazadaSetting/btnOK_Click(steps={steps})/Exception:{ex.Message}", "");
+                App.Debug($"FrmCarousellPhSetting/btnOK_Click(steps={steps})/Exception:{ex.Message}", "");
             }
         }
 
@@ -219,7 +219,7 @@ namespace Obsalin
             }
             catch (Exception ex)
             {
-                App.Debug($"FrmMiraviaSetting/SetFilterPhoneInitial()/Exception:{ex.Message}");
+                App.Debug($"FrmCarousellPhSetting/SetFilterPhoneInitial()/Exception:{ex.Message}");
             }
             FilterPhoneInitialInfo.Text = info + Environment.NewLine + BaseConfig<CT>.Current.PhoneInitial;
         }
