@@ -106,8 +106,7 @@ public partial class FrmCarousellPh : FrmWithCallBack
     private void ContinueWithDetails()
     {
         BtnContinue.Visible = false;
-        var x = Session.LastProcess;
-        if (x == "")
+        if (Session.LastProcess == "")
         {
             SetRunningState();
             Session.IsStopScroll = true;
@@ -144,11 +143,7 @@ public partial class FrmCarousellPh : FrmWithCallBack
     {
         if (!string.IsNullOrEmpty(Session.Cfg.FilterUrls))
         {
-            var u = Session.Cfg.FilterUrls.Split(new[]
-                {
-                    ';'
-                }, StringSplitOptions.None);
-            Browser.InitFilterUrl(u, CoreWebView2WebResourceContext.All);
+            Browser.InitFilterUrl(Session.Cfg.FilterUrls.Split(new[] { ';' }, StringSplitOptions.None), CoreWebView2WebResourceContext.All);
         }
     }
 

@@ -279,7 +279,7 @@ public partial class FrmCarousellPh : FrmWithCallBack
     }
 
     private static double? ParseCoordinate(string text)
-        => double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out double value) ? value : (double?)null;
+        => double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out double value) ? value : null;
 
     private static Task Wait(int min, int max) => Task.Delay(Random.Next(min, Math.Max(min, max) + 1) * 1000);
 
